@@ -1,0 +1,33 @@
+using UnityEngine;
+using Fps;
+
+public class textForGame : MonoBehaviour {
+
+	private Transform transform;
+	private Animator animator;
+	public GameObject player;
+
+	public GameObject textBox;
+	public float playerOffset;
+	public int howManyEnter;
+	public int ent;
+
+	public float path;
+
+
+
+	// Use this for initialization
+	void Start () {
+
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+
+
+		ent = pressEnter.enter;
+
+	}
+}
