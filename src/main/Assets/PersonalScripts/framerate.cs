@@ -13,7 +13,7 @@ namespace Fps {
 			int thisTick = System.Environment.TickCount;		
 			if (thisTick - lastTick >= 1000) {		
 				lastFrameRate = frameRate;
-				frameRate = 1;
+				frameRate = 0;
 				lastTick = thisTick;;
 			}		
 			frameRate++;

@@ -28,6 +28,11 @@ public class textForGame : MonoBehaviour {
 
 
 		ent = pressEnter.enter;
+		if (ent == howManyEnter && path == MainSys.sys) {
+			textBox.transform.position = new Vector3 (player.transform.position.x, player.transform.position.y + playerOffset, 0);
+		} else if (ent > howManyEnter) {
+			textBox.transform.position = new Vector3 (0, -100, 0);
+		}
 
 	}
 }
