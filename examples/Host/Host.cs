@@ -3,6 +3,8 @@ using System.Globalization;
 using UnityEngine;
 
 public static class Host {
+	const float frame = 0.1f;
+
 	public static void Main () {
 		Engine.build = Make;
 		Engine.Load ("logo");
@@ -16,19 +18,19 @@ public static class Host {
 		switch (words.Length > 0 ? words[0] : "") {
 		case "mouse":
 			Input.mousePosition = new Vector3 (Number (words[1]), Number (words[2]), 0);
-			Engine.Frame (0.1f);
+			Engine.Frame (frame);
 			break;
 		case "key":
 			Input.Release (words[1]);
-			Engine.Frame (0.1f);
+			Engine.Frame (frame);
 			break;
 		case "click":
 			Input.Release ("mouse 0");
-			Engine.Frame (0.1f);
+			Engine.Frame (frame);
 			break;
 		case "wait":
-			for (int i = (int) Math.Round (Number (words[1]) * 10); i > 0; i--)
-				Engine.Frame (0.1f);
+			for (int i = (int) Math.Round (Number (words[1]) / frame); i > 0; i--)
+				Engine.Frame (frame);
 			break;
 		case "show":
 			foreach (GameObject o in Engine.objects)
