@@ -73,6 +73,9 @@ public class Tests {
 	[Fact]
 	public void PointerPicksAChoice () {
 		Scene ("startGame", 2);
+		GameObject game = Engine.objects.Find (o => o.name == "game");
+		Engine.objects.Remove (game);
+		Engine.objects.Add (game);
 		Run ("mouse 0 -2", "mouse 0 -2");
 		Assert.Equal (new Vector3 (0, -2, 0), Find ("choiceBox2").position);
 		Run ("click");

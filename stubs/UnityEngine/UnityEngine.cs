@@ -80,6 +80,7 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float time { get; internal set; }
+		public static int frameCount { get; internal set; }
 	}
 
 	public static class Input {
@@ -114,6 +115,7 @@ namespace UnityEngine {
 		}
 
 		public static void Frame (float length) {
+			Time.frameCount++;
 			foreach (var o in objects.ToArray ())
 				foreach (var script in o.scripts.ToArray ())
 					script.Frame ();

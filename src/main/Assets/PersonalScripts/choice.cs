@@ -58,6 +58,7 @@ public class choice : MonoBehaviour {
 				if (Input.GetKeyUp ("return") || Input.GetMouseButtonUp (0)) {
 					MainSys.sys = pathToWhat;
 					pressEnter.enter++;
+					pressEnter.choiceFrame = Time.frameCount;
 					pressEnter.choiceInProgress = false;
 					pressEnter.choiceReady = false;
 					checkOff = true;

@@ -10,6 +10,7 @@ public class pressEnter : MonoBehaviour {
 	public static bool choiceInProgress;
 	public static bool movementInProgress;
 	public static bool choiceReady;
+	public static int choiceFrame;
 
 	// Use this for initialization
 	void Start () {
@@ -29,7 +30,7 @@ public class pressEnter : MonoBehaviour {
 
 
 		
-		if (c && choiceInProgress==false && movementInProgress==false) {
+		if (c && choiceInProgress==false && movementInProgress==false && choiceFrame != Time.frameCount) {
 
 			if (Input.GetKeyUp("return") || Input.GetMouseButtonUp(0)){
 				enter++;
