@@ -14,7 +14,7 @@ namespace Fps {
 			if (thisTick - lastTick >= 1000) {		
 				lastFrameRate = frameRate;
 				frameRate = 0;
-				lastTick = thisTick;;
+				lastTick = thisTick;
 			}		
 			frameRate++;
 		}
