@@ -10,7 +10,7 @@ public class menuSys : MonoBehaviour {
 	public float markYInfo2;
 	public float rollingHeadY1;
 	public float rollingHeadY2;
-	private Vector3 head1Pos;
+	private Vector3 headPos;
 	private float rotationOfHead;
 	
 	// Use this for initialization
@@ -37,15 +37,15 @@ public class menuSys : MonoBehaviour {
 		}
 		if (mouse.y < rollingHeadY1 && mouse.y > rollingHeadY2) {
 
-			head1Pos = head1.transform.position;
+			headPos = head1.transform.position;
 			rotationOfHead = mouse.y * 90;
-			head1Pos.y = mouse.y;
+			headPos.y = mouse.y;
 			head1.transform.localEulerAngles = new Vector3(0, 0, rotationOfHead);
-			head1.transform.position = new Vector3(head1Pos.x, head1Pos.y, head1Pos.z);
-			head1Pos = head2.transform.position;
-			head1Pos.y = mouse.y;
+			head1.transform.position = new Vector3(headPos.x, headPos.y, headPos.z);
+			headPos = head2.transform.position;
+			headPos.y = mouse.y;
 			head2.transform.localEulerAngles = new Vector3(0, 0, -rotationOfHead);
-			head2.transform.position = new Vector3(head1Pos.x, head1Pos.y, head1Pos.z);
+			head2.transform.position = new Vector3(headPos.x, headPos.y, headPos.z);
 
 		}
 	}
