@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class pressEnter : MonoBehaviour {
 
-	public static bool c = true;
+	public static bool canPressEnter = true;
 	public static int enter;
 	public static int forChoiceSys = 1;
 	public static int forChoiceMax = 2;
@@ -30,7 +30,7 @@ public class pressEnter : MonoBehaviour {
 
 
 		
-		if (c && choiceInProgress==false && movementInProgress==false && choiceFrame != Time.frameCount) {
+		if (canPressEnter && choiceInProgress==false && movementInProgress==false && choiceFrame != Time.frameCount) {
 
 			if (Input.GetKeyUp("return") || Input.GetMouseButtonUp(0)){
 				enter++;
